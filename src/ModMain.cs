@@ -33,7 +33,7 @@ namespace NPC_Health_Controller
         {
             // FindObjectsOfType skips inactive objects, so disabled NPCs are left unchanged.
             AIBrain[] NPCHealth = UnityEngine.Object.FindObjectsOfType<AIBrain>();
-            if (NPCHealth.Length != 0)
+            if (sethealth && NPCHealth.Length != 0)
             {
                 foreach (AIBrain o in NPCHealth)
                 {

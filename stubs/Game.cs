@@ -1,4 +1,4 @@
-// Stand-ins for the game, MelonLoader, Unity and BoneLib, with only what src/ModMain.cs calls.
+// Stand-ins for the game, MelonLoader, Unity and BoneLib.
 using System;
 using System.Collections.Generic;
 using System.Linq;
