@@ -32,10 +32,10 @@ namespace NPC_Health_Controller
         private void SetHealth()
         {
             // FindObjectsOfType skips inactive objects, so disabled NPCs are left unchanged.
-            AIBrain[] NPCHealth = UnityEngine.Object.FindObjectsOfType<AIBrain>();
-            if (sethealth && NPCHealth.Length != 0)
+            AIBrain[] npcs = UnityEngine.Object.FindObjectsOfType<AIBrain>();
+            if (sethealth && npcs.Length != 0)
             {
-                foreach (AIBrain o in NPCHealth)
+                foreach (AIBrain o in npcs)
                 {
                     // Only NPCs present at press time change; ones spawned later keep their own
                     // health.
